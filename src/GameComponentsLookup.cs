@@ -1,0 +1,81 @@
+/// <summary>
+/// Slot numbers for every part a GameEntity can hold. Each accessor on GameEntity passes one of
+/// these to GetComponent, HasComponent, AddComponent, ReplaceComponent or RemoveComponent.
+/// </summary>
+public static class GameComponentsLookup {
+    /// <summary>
+    /// Every value must stay unique. If two names shared a number they would read and write the
+    /// same slot, and renumbering one constant moves every accessor that uses it.
+    /// </summary>
+    public const int AlreadyPickedLevels = 0;
+    public const int AnyCurrentLevelListener = 1;
+    public const int AnyGameOverListener = 2;
+    public const int AnyGameOverRemovedListener = 3;
+    public const int AnyHighscoreListener = 4;
+    public const int AnyLevelColorListener = 5;
+    public const int AnyLevelScoreListener = 6;
+    public const int AnyLoseListener = 7;
+    public const int AnyPauseListener = 8;
+    public const int AnyPauseRemovedListener = 9;
+    public const int AnyProcessMoveListener = 10;
+    public const int AnyScoreListener = 11;
+    public const int AnyStartFieldListener = 12;
+    public const int AnyViewCenterListener = 13;
+    public const int AnyWinListener = 14;
+    public const int AppCanvas = 15;
+    public const int Asset = 16;
+    public const int CurrentLevel = 17;
+    public const int Destroyed = 18;
+    public const int EmptyField = 19;
+    public const int EmptyFieldListener = 20;
+    public const int Field = 21;
+    public const int FieldIndex = 22;
+    public const int FieldShowDuration = 23;
+    public const int FinishField = 24;
+    public const int FinishFieldListener = 25;
+    public const int GameCanvas = 26;
+    public const int GameDestroyedListener = 27;
+    public const int GameMenu = 28;
+    public const int GameOver = 29;
+    public const int GamePosition = 30;
+    public const int GameSceneRoot = 31;
+    public const int Highscore = 32;
+    public const int Id = 33;
+    public const int InitializeShopTimer = 34;
+    public const int LevelColor = 35;
+    public const int LevelScore = 36;
+    public const int Lose = 37;
+    public const int MainMenu = 38;
+    public const int Modal = 39;
+    public const int MoveableField = 40;
+    public const int MoveableFieldListener = 41;
+    public const int ObjectPool = 42;
+    public const int Parent = 43;
+    public const int PartOfLevel = 44;
+    public const int Pause = 45;
+    public const int Player = 46;
+    public const int Pooled = 47;
+    public const int Position3 = 48;
+    public const int Position3Listener = 49;
+    public const int ProcessMove = 50;
+    public const int ProcessMoveListener = 51;
+    public const int Score = 52;
+    public const int ShowField = 53;
+    public const int ShowFieldListener = 54;
+    public const int StartField = 55;
+    public const int StartFieldListener = 56;
+    public const int Timer = 57;
+    public const int TimerListener = 58;
+    public const int TimerRemovedListener = 59;
+    public const int TopModal = 60;
+    public const int TopModalListener = 61;
+    public const int TopModalRemovedListener = 62;
+    public const int ViewCenter = 63;
+    public const int View = 64;
+    public const int ViewPosition = 65;
+    public const int ViewPositionListener = 66;
+    /// <summary>
+    /// Win holds the highest slot, 67, so a GameEntity has 68 slots, numbered 0 to 67.
+    /// </summary>
+    public const int Win = 67;
+}

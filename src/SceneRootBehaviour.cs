@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public abstract class SceneRootBehaviour : MonoBehaviour
+{
+    public bool StartsHidden;
+
+    protected virtual void Awake()
+    {
+        if (StartsHidden)
+        {
+            gameObject.SetActive(false);
+        }
+    }
+}

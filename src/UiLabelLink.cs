@@ -1,0 +1,31 @@
+using TMPro;
+using UnityEngine;
+
+/// <summary>
+/// Opens the link under the pointer when a TextMeshPro label with link tags is clicked.
+/// </summary>
+public class UiLabelLink : MonoBehaviour
+{
+    public OnPointerClickHandler OnPointerClickHandler;
+    public UiLabel UiLabel;
+    public bool UseTextAsLink;
+
+    void Awake()
+    {
+        OnPointerClickHandler.OnPointerClicked += OnLinkClick;
+    }
+
+    public void OnLinkClick()
+    {
+        // The null camera suits a screen-space overlay canvas; -1 means no link was hit.
+        var link = TMP_TextUtilities.FindIntersectingLink(UiLabel.Label, Input.mousePosition, null);
+        if (link != -1)
+        {
+            var meshedLinkInfo = UiLabel.Label.textInfo.linkInfo[link];
+
+            // Either the visible link text or the link tag's ID is used as the URL.
+            var url = UseTextAsLink ? meshedLinkInfo.GetLinkText() : meshedLinkInfo.GetLinkID();
+            Application.OpenURL(url);
+        }
+    }
+}

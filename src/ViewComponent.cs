@@ -1,0 +1,7 @@
+    /// <summary>
+    /// Holds the view linked to this entity once it is created.
+    /// </summary>
+    public sealed class ViewComponent : Entitas.IComponent
+    {
+        public IView Value;
+    }
