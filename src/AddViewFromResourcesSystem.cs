@@ -1,3 +1,4 @@
+using Entitas;
     /// <summary>
     /// Creates a view for each entity that gets an asset, from a pool or by loading a new instance.
     /// </summary>

@@ -1,3 +1,4 @@
+using Entitas;
     /// <summary>
     /// Starts and ends tracked sessions as the app leaves or enters pause, so each session length
     /// runs from resume to the next pause.

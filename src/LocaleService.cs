@@ -12,7 +12,7 @@ public class LocaleService {
     static readonly string[] GdprCountryCodes = {
         "AT", "BE", "BG", "HR", "CY", // Cyprus
         "CZ", "DK", "EE", // Estonia
-        "FI", "FR", "DE", "FR",
+        "FI", "FR", "DE", "GR",
         "HU", // Hungary
         "IE", // Ireland
         "IT", "LV", "LT", "LU", // Luxembourg

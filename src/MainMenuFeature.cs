@@ -23,6 +23,11 @@ public partial class ToggleMainMenuSystem : ReactiveSystem<GameEntity>, IInitial
         UpdateMainMenuVisible();
     }
 
+    protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+    {
+        return context.CreateCollector(GameMatcher.AnyOf(GameMatcher.CurrentLevel, GameMatcher.Pause).AddedOrRemoved());
+    }
+
     /// <summary>
     /// Any game entity change retriggers the check, so the menu follows pause and level changes
     /// without needing a narrower trigger.

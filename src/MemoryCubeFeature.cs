@@ -15,6 +15,8 @@ public sealed class MemoryCubeFeature : Feature
         Add(new LevelColorsFeature(contexts));
         
         Add(new LoadPlayerSystem(contexts));
+        Add(new ShowLevelFieldsSystem(contexts));
+        Add(new AcceptInputAfterShowSystem(contexts));
 
         Add(new InputSystem(contexts));
         Add(new MoveOnInputSystem(contexts));

@@ -1,3 +1,4 @@
+using Entitas;
     /// <summary>
     /// Plays at most one haptic per frame, however many requests were queued.
     /// </summary>

@@ -1,3 +1,4 @@
+using Entitas;
     /// <summary>
     /// Loads the saved theme at start and saves its id whenever the theme config changes.
     /// </summary>

@@ -1,3 +1,4 @@
+using Entitas;
     /// <summary>
     /// Passes the stored GDPR consent to tracking once all services are initialized.
     /// </summary>

@@ -1,3 +1,4 @@
+using Entitas.Unity;
     /// <summary>
     /// The game object side of an entity: it is linked on create and returned to a pool or
     /// destroyed when the entity is destroyed.

@@ -1,3 +1,4 @@
+using Entitas;
     /// <summary>
     /// Loads and saves the vibration setting as 1 or 0 in player prefs.
     /// </summary>

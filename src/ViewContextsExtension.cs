@@ -3,7 +3,7 @@
     /// </summary>
     public static class ViewContextsExtension
     {
-        public static GameEntity CreateAppCanvasView(this Contexts contexts, string assetName, bool isPooled)
+        public static GameEntity CreateAppCanvasView(this Contexts contexts, string assetName, bool isPooled = false)
         {
             // Both canvas entities must already exist with views; otherwise this throws.
             return contexts.CreateCanvasView(assetName, contexts.game.appCanvasEntity.view.Value, false, isPooled);
@@ -14,7 +14,7 @@
             return contexts.CreateCanvasView(assetName, contexts.game.appCanvasEntity.view.Value, true, isPooled);
         }
 
-        public static GameEntity CreateGameCanvasView(this Contexts contexts, string assetName, bool isPooled)
+        public static GameEntity CreateGameCanvasView(this Contexts contexts, string assetName, bool isPooled = false)
         {
             return contexts.CreateCanvasView(assetName, contexts.game.gameCanvasEntity.view.Value, false, isPooled);
         }

@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using Entitas;
+
+/// <summary>
+/// Generated Any event: every AnyAllScenesPreloadedListener entity hears about each
+/// entity whose AllScenesPreloaded was added.
+/// </summary>
+public sealed class AnyAllScenesPreloadedEventSystem : ReactiveSystem<AppEntity> {
+
+    readonly IGroup<AppEntity> _listeners;
+    readonly List<AppEntity> _entityBuffer;
+    readonly List<IAnyAllScenesPreloadedListener> _listenerBuffer;
+
+    public AnyAllScenesPreloadedEventSystem(Contexts contexts) : base(contexts.app) {
+        _listeners = contexts.app.GetGroup(AppMatcher.AnyAllScenesPreloadedListener);
+        _entityBuffer = new List<AppEntity>();
+        _listenerBuffer = new List<IAnyAllScenesPreloadedListener>();
+    }
+
+    protected override ICollector<AppEntity> GetTrigger(IContext<AppEntity> context) {
+        return context.CreateCollector(AppMatcher.AllScenesPreloaded.Added());
+    }
+
+    protected override bool Filter(AppEntity entity) {
+        return entity.areAllScenesPreloaded;
+    }
+
+    protected override void Execute(List<AppEntity> entities) {
+        foreach (var e in entities) {
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.anyAllScenesPreloadedListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnyAllScenesPreloaded(e);
+                }
+            }
+        }
+    }
+}

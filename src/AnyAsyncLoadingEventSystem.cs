@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using Entitas;
+
+/// <summary>
+/// Generated Any event: every AnyAsyncLoadingListener entity hears about each
+/// entity whose AsyncLoading was added.
+/// </summary>
+public sealed class AnyAsyncLoadingEventSystem : ReactiveSystem<AppEntity> {
+
+    readonly IGroup<AppEntity> _listeners;
+    readonly List<AppEntity> _entityBuffer;
+    readonly List<IAnyAsyncLoadingListener> _listenerBuffer;
+
+    public AnyAsyncLoadingEventSystem(Contexts contexts) : base(contexts.app) {
+        _listeners = contexts.app.GetGroup(AppMatcher.AnyAsyncLoadingListener);
+        _entityBuffer = new List<AppEntity>();
+        _listenerBuffer = new List<IAnyAsyncLoadingListener>();
+    }
+
+    protected override ICollector<AppEntity> GetTrigger(IContext<AppEntity> context) {
+        return context.CreateCollector(AppMatcher.AsyncLoading.Added());
+    }
+
+    protected override bool Filter(AppEntity entity) {
+        return entity.isAsyncLoading;
+    }
+
+    protected override void Execute(List<AppEntity> entities) {
+        foreach (var e in entities) {
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.anyAsyncLoadingListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnyAsyncLoading(e);
+                }
+            }
+        }
+    }
+}

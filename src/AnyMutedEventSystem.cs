@@ -1,0 +1,39 @@
+using System.Collections.Generic;
+using Entitas;
+
+/// <summary>
+/// Generated Any event: every AnyMutedListener entity hears about each
+/// entity that gains the Muted flag.
+/// </summary>
+public sealed class AnyMutedEventSystem : ReactiveSystem<AudioEntity> {
+
+    readonly IGroup<AudioEntity> _listeners;
+    readonly List<AudioEntity> _entityBuffer;
+    readonly List<IAnyMutedListener> _listenerBuffer;
+
+    public AnyMutedEventSystem(Contexts contexts) : base(contexts.audio) {
+        _listeners = contexts.audio.GetGroup(AudioMatcher.AnyMutedListener);
+        _entityBuffer = new List<AudioEntity>();
+        _listenerBuffer = new List<IAnyMutedListener>();
+    }
+
+    protected override ICollector<AudioEntity> GetTrigger(IContext<AudioEntity> context) {
+        return context.CreateCollector(AudioMatcher.Muted.Added());
+    }
+
+    protected override bool Filter(AudioEntity entity) {
+        return entity.isMuted;
+    }
+
+    protected override void Execute(List<AudioEntity> entities) {
+        foreach (var e in entities) {
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.anyMutedListener.value);
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnyMuted(e);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Groups the config event systems.
+/// </summary>
+public sealed class ConfigEventSystems : Feature {
+
+    public ConfigEventSystems(Contexts contexts) {
+        Add(new AnyThemeConfigEventSystem(contexts));
+    }
+}

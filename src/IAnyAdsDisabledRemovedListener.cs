@@ -1,0 +1,6 @@
+/// <summary>
+/// Generated listener: called when AdsDisabled is removed from any App entity.
+/// </summary>
+public interface IAnyAdsDisabledRemovedListener {
+    void OnAnyAdsDisabledRemoved(AppEntity entity);
+}

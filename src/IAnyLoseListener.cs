@@ -1,0 +1,6 @@
+/// <summary>
+/// Generated listener: called when any Game entity gains the Lose flag.
+/// </summary>
+public interface IAnyLoseListener {
+    void OnAnyLose(GameEntity entity);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// App-wide settings.
+/// </summary>
+public interface IAppConfig
+{
+    int TargetFrameRate { get; }
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Generated listener: called when its own Game entity gains the StartField flag.
+/// </summary>
+public interface IStartFieldListener {
+    void OnStartField(GameEntity entity);
+}

@@ -1,0 +1,6 @@
+/// <summary>
+/// Generated listener: called when its own Game entity gains the TopModal flag.
+/// </summary>
+public interface ITopModalListener {
+    void OnTopModal(GameEntity entity);
+}

@@ -1,0 +1,7 @@
+/// <summary>
+/// View layout values.
+/// </summary>
+public interface IViewConfig
+{
+    float FieldGap { get; }
+}
