@@ -10,7 +10,7 @@ namespace UnityEngine
 {
     public static class PlayerPrefs
     {
-        static string _folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "MemoryCube");
+        static string _folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "MemoryCube");
         static Dictionary<string, string[]> _values; // key -> [kind, value]
 
         /// <summary>Stand-in only: where the file is kept; setting it re-reads the values from there.</summary>
