@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Globalization;
@@ -21,6 +22,7 @@ public class Host
 
     readonly TextWriter _out;
     readonly Stopwatch _clock = Stopwatch.StartNew();
+    double _lastFrame;
     int _audioPrinted;
     bool _paused;
 
@@ -29,19 +31,28 @@ public class Host
         _out = output;
     }
 
-    /// <summary>Starts the game and reads commands until the input ends or says quit.</summary>
+    /// <summary>
+    /// Starts the game and reads commands until the input ends or says quit; between commands the
+    /// game runs on, as it does on a device.
+    /// </summary>
     public void Run(TextReader input)
     {
         Start();
-        string line;
-        while ((line = input.ReadLine()) != null)
+        var lines = new BlockingCollection<string>();
+        new Thread(() =>
         {
-            if (line.Trim().Length == 0 || line.TrimStart().StartsWith("#"))
-            {
-                continue;
-            }
+            string read;
+            while ((read = input.ReadLine()) != null) lines.Add(read);
+            lines.CompleteAdding();
+        }) { IsBackground = true }.Start();
 
-            if (!Command(line.Trim()))
+        while (!lines.IsCompleted)
+        {
+            if (!lines.TryTake(out var line, (int) (FrameSeconds * 1000)))
+            {
+                Frame();
+            }
+            else if (line.Trim().Length > 0 && !line.TrimStart().StartsWith("#") && !Command(line.Trim()))
             {
                 return;
             }
@@ -107,20 +118,24 @@ public class Host
     /// <summary>Runs frames for that many seconds of real time, as the game's timers read the clock.</summary>
     public void Wait(float seconds)
     {
-        if (_paused)
-        {
-            return;
-        }
-
         var end = _clock.Elapsed.TotalSeconds + seconds;
-        var last = _clock.Elapsed.TotalSeconds;
         do
         {
             Thread.Sleep((int) (FrameSeconds * 1000));
-            var now = _clock.Elapsed.TotalSeconds;
-            EngineHost.RunFrame((float) (now - last));
-            last = now;
-        } while (last < end);
+            Frame();
+        } while (_clock.Elapsed.TotalSeconds < end);
+    }
+
+    /// <summary>One frame, as long as the time since the last one; none while the app is paused.</summary>
+    void Frame()
+    {
+        var now = _clock.Elapsed.TotalSeconds;
+        if (!_paused)
+        {
+            EngineHost.RunFrame((float) (now - _lastFrame));
+        }
+
+        _lastFrame = now;
     }
 
     /// <summary>Pointer down, up and click on the object at that path under the canvases.</summary>

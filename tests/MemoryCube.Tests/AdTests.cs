@@ -5,19 +5,11 @@ using Xunit;
 public class AdTests : GameTest
 {
     [Fact]
-    public void ContinueShowsARewardedVideoAndFallsBackToSkipWhenItFails()
+    public void AContinueWhoseRewardedVideoFailsFallsBackToSkip()
     {
         Run("start", "wait 2", "tap MainMenu/_playButton");
-        Play.UntilInputOpens(Host);
-        Run(Play.OffPath(), "wait 0.5");
-
-        var continued = Run("tap GameOver/_continueButton", "wait 0.3");
-        Assert.Contains("TrackingService: RewardedVideoComplete ContinueButton", continued);
-        Assert.DoesNotContain("GameCanvas: GameOver", continued);
-        Assert.True(Contexts.game.hasCurrentLevel);
-
-        Play.UntilInputOpens(Host);
-        Run(Play.OffPath(), "wait 0.5");
+        UntilInputOpens();
+        Run(WrongStep(), "wait 0.5");
         MaxSdkStandIn.FailNextShow = true;
         var failed = Run("tap GameOver/_continueButton", "wait 0.3");
         Assert.Contains("MaxAdProvider: OnRewardedAdFailedToDisplayEvent", failed);

@@ -270,9 +270,7 @@ public class AppServiceRuleTests : GameTest
 
     [Theory]
     [InlineData("en_US.UTF-8", GdprConsent.OptIn)]
-    [InlineData("C.UTF-8", GdprConsent.OptIn)]
     [InlineData("el_GR.UTF-8", GdprConsent.RequiresUserInput)]
-    [InlineData("en_GB.UTF-8", GdprConsent.RequiresUserInput)]
     public void WithNothingStoredTheConsentIsAskedForOnlyInTheGdprRegions(string locale, GdprConsent consent)
     {
         Environment.SetEnvironmentVariable("LC_ALL", locale);

@@ -6,8 +6,8 @@ public class MenuTests : GameTest
     public void PauseShowsTheMainMenuOverTheLevelAndPlayResumesItWhereItWas()
     {
         Run("start", "wait 2", "tap MainMenu/_playButton");
-        Play.UntilInputOpens(Host);
-        var path = Play.PathToFinish();
+        UntilInputOpens();
+        var path = PathToFinish();
         Run(path[0]);
         var level = Contexts.game.currentLevelEntity.creationIndex;
         var cube = Contexts.game.playerEntity.gamePosition.Value;
@@ -30,13 +30,13 @@ public class MenuTests : GameTest
     public void RestartStartsTheCurrentIndexAgainFromItsButtonAndLevelZeroFromRestartRequests()
     {
         Run("start", "wait 2", "tap MainMenu/_playButton");
-        Play.UntilInputOpens(Host);
-        Run(Play.PathToFinish());
+        UntilInputOpens();
+        Run(PathToFinish());
         Assert.Equal(1, Contexts.game.currentLevel.Index);
         var finished = Contexts.game.currentLevelEntity.creationIndex;
 
         // The button disables its own component in Awake and nothing enables it (slip S16): the test does.
-        Play.At<UiImageButton>("GameMenu/RestartLevelButton/_button").enabled = true;
+        At<UiImageButton>("GameMenu/RestartLevelButton/_button").enabled = true;
         Run("tap GameMenu/RestartLevelButton/_button");
         Assert.Equal(1, Contexts.game.currentLevel.Index);
         Assert.NotEqual(finished, Contexts.game.currentLevelEntity.creationIndex);

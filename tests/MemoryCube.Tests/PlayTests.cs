@@ -42,7 +42,7 @@ public class PlayTests : PlayTest
         Assert.DoesNotContain("audio: oneshot Move", early);
 
         WaitForHide();
-        var step = Path()[0];
+        var step = PathToFinish()[0];
         var moved = Run(step);
         Assert.Equal(start + Swipes.Single(s => s.Value == step).Key, Cube);
         Assert.Contains("audio: oneshot Move", moved);
@@ -62,7 +62,7 @@ public class PlayTests : PlayTest
         var colors = Contexts.config.theme.LevelColors;
         Assert.All(FieldViews, f => Assert.Equal(colors[0].FieldColor, f.Color));
 
-        var path = Path();
+        var path = PathToFinish();
         var won = Run(path);
         Assert.Contains("audio: oneshot LevelComplete", won);
         Assert.Equal(1, Game.currentLevel.Index);
@@ -100,7 +100,7 @@ public class PlayTests : PlayTest
     {
         Run("tap MainMenu/_playButton");
         WaitForHide();
-        Run(Path());
+        Run(PathToFinish());
         WaitForHide();
         var before = Game.score.Value;
         var level = Game.currentLevel;
@@ -141,7 +141,7 @@ public class PlayTests : PlayTest
     {
         Run("tap MainMenu/_playButton");
         WaitForHide();
-        Run(Path()[0]);
+        Run(PathToFinish()[0]);
         Run(WrongStep());
 
         Assert.Contains("GameCanvas: MainMenu \"Play\" \"Best: 2\"", Run("tap GameOver/_skipButton"));

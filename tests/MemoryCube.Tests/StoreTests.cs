@@ -14,10 +14,10 @@ public class StoreTests : GameTest
         var frame = Run("start");
         for (var i = 0; i < 20 && !frame.Contains("GameCanvas: MainMenu"); i++) frame = Run("wait 0");
         Assert.False(Contexts.app.isIapShopInitialized);
-        Assert.False(Play.At<UiButton>(NoAds).IsEnabled);
+        Assert.False(At<UiButton>(NoAds).IsEnabled);
         Assert.DoesNotContain("BuyProduct", Run("tap " + NoAds));
 
-        Assert.True(Play.At<UiButton>(NoAds).IsEnabled);
+        Assert.True(At<UiButton>(NoAds).IsEnabled);
         var unpaid = Run("tap " + NoAds);
         Assert.Contains("OnPurchaseFailed: Product: 'no_ads', Reason: UserCancelled", unpaid);
         Assert.Contains("\"Remove ads\"", unpaid);
@@ -71,13 +71,13 @@ public class StoreTests : GameTest
         Assert.DoesNotContain("Registering product", Run("wait 0.2"));
         Assert.InRange(RetryIn(), 29, 30);
 
-        Play.UntilInputOpens(Host);
-        Run(Play.OffPath(), "wait 0.5", "tap GameOver/_skipButton", "wait 0.5");
+        UntilInputOpens();
+        Run(WrongStep(), "wait 0.5", "tap GameOver/_skipButton", "wait 0.5");
         Assert.False(Contexts.game.hasCurrentLevel);
         clock.Ahead = TimeSpan.FromSeconds(62);
         Assert.Contains("IapService: OnInitialized", Run("wait 0.2"));
         Assert.True(Contexts.app.isIapShopInitialized);
-        Assert.True(Play.At<UiButton>(NoAds).IsEnabled);
+        Assert.True(At<UiButton>(NoAds).IsEnabled);
     }
 
     [Fact]
