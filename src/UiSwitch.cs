@@ -2,29 +2,22 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 
 /// <summary>
-/// On/off switch: a click flips it and notifies listeners; SetIsToggled notifies only when asked.
+/// On/off switch that a click flips. It has no transition, so SetIsToggled sets the state at once
+/// whether animated or not.
 /// </summary>
 public class UiSwitch : MonoBehaviour, IPointerClickHandler
 {
     [SerializeField] private bool _isToggled;
 
-    public event ToggledDelegate OnToggled;
-
     public bool IsToggled => _isToggled;
 
-    public void SetIsToggled(bool isToggled, bool notify)
+    public void SetIsToggled(bool isToggled, bool animated)
     {
         _isToggled = isToggled;
-        if (notify)
-        {
-            OnToggled?.Invoke(this, isToggled);
-        }
     }
 
     public void OnPointerClick(PointerEventData eventData)
     {
         SetIsToggled(!_isToggled, true);
     }
-
-    public delegate void ToggledDelegate(UiSwitch uiSwitch, bool isToggled);
 }
