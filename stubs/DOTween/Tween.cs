@@ -11,7 +11,7 @@ namespace DG.Tweening
 
     public enum LoopType { Restart, Yoyo }
 
-    public enum Ease { Linear, InSine, OutSine, InOutSine, InQuad, OutQuad, InOutQuad, InBack, OutBack }
+    public enum Ease { OutQuad, InBack }
 
     /// <summary>A running animation: it calls its setter with the eased progress each frame.</summary>
     public abstract class Tween
@@ -79,14 +79,8 @@ namespace DG.Tweening
             const float c1 = 1.70158f, c3 = c1 + 1;
             switch (ease)
             {
-                case Ease.InSine: return 1 - MathF.Cos(t * MathF.PI / 2);
-                case Ease.OutSine: return MathF.Sin(t * MathF.PI / 2);
-                case Ease.InOutSine: return -(MathF.Cos(MathF.PI * t) - 1) / 2;
-                case Ease.InQuad: return t * t;
                 case Ease.OutQuad: return t * (2 - t);
-                case Ease.InOutQuad: return t < .5f ? 2 * t * t : 1 - (2 - 2 * t) * (2 - 2 * t) / 2;
                 case Ease.InBack: return c3 * t * t * t - c1 * t * t;
-                case Ease.OutBack: return 1 + c3 * (t - 1) * (t - 1) * (t - 1) + c1 * (t - 1) * (t - 1);
                 default: return t;
             }
         }

@@ -9,12 +9,7 @@ public class Dispatcher {
     readonly object _lock = new object();
     readonly Queue<Action> _actions = new Queue<Action>();
 
-    public Dispatcher(Thread thread) {
-        this.thread = thread;
-    }
-
-    /// <summary>The thread that is meant to call Run.</summary>
-    public Thread thread { get; }
+    public Dispatcher(Thread thread) { }
 
     public void Queue(Action action) {
         lock (_lock) {

@@ -4,14 +4,11 @@ using System.Collections.Generic;
 namespace DesperateDevs.Logging;
 
 public enum LogLevel {
-    On,
-    Trace,
     Debug,
     Info,
     Warn,
     Error,
-    Fatal,
-    Off
+    Fatal
 }
 
 public delegate void LogDelegate(Logger logger, LogLevel logLevel, string message);
@@ -25,10 +22,6 @@ public class Logger {
 
     public string name { get; }
 
-    /// <summary>Messages below this level are dropped.</summary>
-    public LogLevel logLevel { get; set; }
-
-    public void Trace(string message) => Log(LogLevel.Trace, message);
     public void Debug(string message) => Log(LogLevel.Debug, message);
     public void Info(string message) => Log(LogLevel.Info, message);
     public void Warn(string message) => Log(LogLevel.Warn, message);
@@ -36,9 +29,7 @@ public class Logger {
     public void Fatal(string message) => Log(LogLevel.Fatal, message);
 
     public void Log(LogLevel level, string message) {
-        if (level >= logLevel) {
-            OnLog?.Invoke(this, level, message);
-        }
+        OnLog?.Invoke(this, level, message);
     }
 }
 
@@ -51,24 +42,11 @@ public static class fabl {
     static readonly object _lock = new object();
     static readonly Dictionary<string, Logger> _loggers = new Dictionary<string, Logger>();
     static LogDelegate _appenders;
-    static LogLevel _globalLogLevel;
-
-    public static LogLevel globalLogLevel {
-        get => _globalLogLevel;
-        set {
-            lock (_lock) {
-                _globalLogLevel = value;
-                foreach (var logger in _loggers.Values) {
-                    logger.logLevel = value;
-                }
-            }
-        }
-    }
 
     public static Logger GetLogger(string name) {
         lock (_lock) {
             if (!_loggers.TryGetValue(name, out var logger)) {
-                logger = new Logger(name) { logLevel = _globalLogLevel };
+                logger = new Logger(name);
                 logger.OnLog += _appenders;
                 _loggers.Add(name, logger);
             }
@@ -85,7 +63,6 @@ public static class fabl {
         }
     }
 
-    public static void Trace(string message) => GetLogger("fabl").Trace(message);
     public static void Debug(string message) => GetLogger("fabl").Debug(message);
     public static void Info(string message) => GetLogger("fabl").Info(message);
     public static void Warn(string message) => GetLogger("fabl").Warn(message);

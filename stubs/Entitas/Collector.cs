@@ -49,8 +49,6 @@ public static class CollectorContextExtension {
 
 public interface ICollector {
     int count { get; }
-    void Activate();
-    void Deactivate();
     void ClearCollectedEntities();
     IEnumerable<TCast> GetCollectedEntities<TCast>() where TCast : class, IEntity;
 }
@@ -86,9 +84,6 @@ public class Collector<TEntity> : ICollector<TEntity> where TEntity : class, IEn
         for (var i = 0; i < _groups.Length; i++) {
             var group = _groups[i];
             var groupEvent = _groupEvents[i];
-            // Removing first keeps a second Activate from subscribing twice.
-            group.OnEntityAdded -= _addEntity;
-            group.OnEntityRemoved -= _addEntity;
             if (groupEvent != GroupEvent.Removed) {
                 group.OnEntityAdded += _addEntity;
             }
@@ -96,14 +91,6 @@ public class Collector<TEntity> : ICollector<TEntity> where TEntity : class, IEn
                 group.OnEntityRemoved += _addEntity;
             }
         }
-    }
-
-    public void Deactivate() {
-        foreach (var group in _groups) {
-            group.OnEntityAdded -= _addEntity;
-            group.OnEntityRemoved -= _addEntity;
-        }
-        ClearCollectedEntities();
     }
 
     public void ClearCollectedEntities() {

@@ -6,27 +6,13 @@ namespace Entitas;
 
 public delegate void ContextEntityChanged(IContext context, IEntity entity);
 
-public interface IContexts {
-    IContext[] allContexts { get; }
-}
+public interface IContexts { }
 
 public interface IContext {
-    event ContextEntityChanged OnEntityCreated;
-
-    int totalComponents { get; }
-    int count { get; }
-    ContextInfo contextInfo { get; }
-
-    void AddEntityIndex(IEntityIndex entityIndex);
-    IEntityIndex GetEntityIndex(string name);
-    void DestroyAllEntities();
     void Reset();
 }
 
 public interface IContext<TEntity> : IContext where TEntity : class, IEntity {
-    TEntity CreateEntity();
-    bool HasEntity(TEntity entity);
-    TEntity[] GetEntities();
     IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher);
 }
 
@@ -63,7 +49,6 @@ public class Context<TEntity> : IContext<TEntity> where TEntity : class, IEntity
 
     public int totalComponents { get; }
     public ContextInfo contextInfo { get; }
-    public int count => _entities.Count;
 
     public TEntity CreateEntity() {
         var entity = _entityFactory();
@@ -77,10 +62,6 @@ public class Context<TEntity> : IContext<TEntity> where TEntity : class, IEntity
         entity.OnDestroyEntity += _destroy;
         OnEntityCreated?.Invoke(this, entity);
         return entity;
-    }
-
-    public bool HasEntity(TEntity entity) {
-        return _entities.Contains(entity);
     }
 
     public TEntity[] GetEntities() {

@@ -12,7 +12,6 @@ public delegate void EntityComponentReplaced(IEntity entity, int index, ICompone
 public delegate void EntityEvent(IEntity entity);
 
 public interface IAERC {
-    int retainCount { get; }
     void Retain(object owner);
     void Release(object owner);
 }
@@ -25,8 +24,6 @@ public sealed class SafeAERC : IAERC {
     public SafeAERC(IEntity entity) {
         _entity = entity;
     }
-
-    public int retainCount => _owners.Count;
 
     public void Retain(object owner) {
         if (!_owners.Add(owner)) {
@@ -48,12 +45,10 @@ public class EntitasException : Exception {
 public class ContextInfo {
     public readonly string name;
     public readonly string[] componentNames;
-    public readonly Type[] componentTypes;
 
     public ContextInfo(string name, string[] componentNames, Type[] componentTypes) {
         this.name = name;
         this.componentNames = componentNames;
-        this.componentTypes = componentTypes;
     }
 }
 
@@ -62,10 +57,6 @@ public interface IEntity {
     event EntityComponentChanged OnComponentRemoved;
     event EntityComponentReplaced OnComponentReplaced;
     event EntityEvent OnDestroyEntity;
-
-    int creationIndex { get; }
-    bool isEnabled { get; }
-    int retainCount { get; }
 
     void Initialize(int creationIndex, int totalComponents, Stack<IComponent>[] componentPools, ContextInfo contextInfo, IAERC aerc);
     IComponent GetComponent(int index);
@@ -86,16 +77,13 @@ public class Entity : IEntity {
     Stack<IComponent>[] _componentPools;
     IAERC _aerc;
 
-    public int totalComponents { get; private set; }
     public int creationIndex { get; private set; }
     public bool isEnabled { get; private set; }
     public ContextInfo contextInfo { get; private set; }
-    public int retainCount => _aerc.retainCount;
 
     /// <summary>Called by the context right after the entity factory made the instance.</summary>
     public void Initialize(int creationIndex, int totalComponents, Stack<IComponent>[] componentPools, ContextInfo contextInfo, IAERC aerc) {
         this.creationIndex = creationIndex;
-        this.totalComponents = totalComponents;
         this.contextInfo = contextInfo;
         _components = new IComponent[totalComponents];
         _componentPools = componentPools;

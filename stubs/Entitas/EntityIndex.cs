@@ -6,8 +6,6 @@ namespace Entitas;
 
 public interface IEntityIndex {
     string name { get; }
-    void Activate();
-    void Deactivate();
 }
 
 /// <summary>
@@ -40,15 +38,8 @@ public abstract class AbstractEntityIndex<TEntity, TKey> : IEntityIndex where TE
         }
     }
 
-    public virtual void Deactivate() {
-        _group.OnEntityAdded -= _onAdded;
-        _group.OnEntityRemoved -= _onRemoved;
-        Clear();
-    }
-
     protected abstract void AddEntity(TKey key, TEntity entity);
     protected abstract void RemoveEntity(TKey key, TEntity entity);
-    protected abstract void Clear();
 
     public override string ToString() => name;
 }
@@ -81,15 +72,6 @@ public class EntityIndex<TEntity, TKey> : AbstractEntityIndex<TEntity, TKey> whe
             entity.Release(this);
         }
     }
-
-    protected override void Clear() {
-        foreach (var entities in _index.Values) {
-            foreach (var entity in entities) {
-                entity.Release(this);
-            }
-            entities.Clear();
-        }
-    }
 }
 
 /// <summary>One entity per key: GetEntity answers null when none, adding a second entity for a key throws.</summary>
@@ -119,12 +101,5 @@ public class PrimaryEntityIndex<TEntity, TKey> : AbstractEntityIndex<TEntity, TK
             _index.Remove(key);
             entity.Release(this);
         }
-    }
-
-    protected override void Clear() {
-        foreach (var entity in _index.Values) {
-            entity.Release(this);
-        }
-        _index.Clear();
     }
 }

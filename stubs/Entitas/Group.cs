@@ -7,17 +7,12 @@ namespace Entitas;
 public delegate void GroupChanged<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent component)
     where TEntity : class, IEntity;
 
-public delegate void GroupUpdated<TEntity>(IGroup<TEntity> group, TEntity entity, int index,
-    IComponent previousComponent, IComponent newComponent) where TEntity : class, IEntity;
-
 public interface IGroup<TEntity> : IEnumerable<TEntity> where TEntity : class, IEntity {
     event GroupChanged<TEntity> OnEntityAdded;
     event GroupChanged<TEntity> OnEntityRemoved;
-    event GroupUpdated<TEntity> OnEntityUpdated;
 
     IMatcher<TEntity> matcher { get; }
     int count { get; }
-    bool ContainsEntity(TEntity entity);
     TEntity[] GetEntities();
     List<TEntity> GetEntities(List<TEntity> buffer);
     TEntity GetSingleEntity();
@@ -26,7 +21,6 @@ public interface IGroup<TEntity> : IEnumerable<TEntity> where TEntity : class, I
 public class Group<TEntity> : IGroup<TEntity> where TEntity : class, IEntity {
     public event GroupChanged<TEntity> OnEntityAdded;
     public event GroupChanged<TEntity> OnEntityRemoved;
-    public event GroupUpdated<TEntity> OnEntityUpdated;
 
     readonly HashSet<TEntity> _entities = new HashSet<TEntity>();
     TEntity[] _entitiesCache;
@@ -37,10 +31,6 @@ public class Group<TEntity> : IGroup<TEntity> where TEntity : class, IEntity {
 
     public IMatcher<TEntity> matcher { get; }
     public int count => _entities.Count;
-
-    public bool ContainsEntity(TEntity entity) {
-        return _entities.Contains(entity);
-    }
 
     /// <summary>Cached snapshot; safe to iterate while entities change.</summary>
     public TEntity[] GetEntities() {
@@ -84,12 +74,11 @@ public class Group<TEntity> : IGroup<TEntity> where TEntity : class, IEntity {
         return OnEntityRemoved;
     }
 
-    /// <summary>A replace is seen as removed (old component), added (new component), then updated.</summary>
+    /// <summary>A replace is seen as removed (old component), then added (new component).</summary>
     public void UpdateEntity(TEntity entity, int index, IComponent previousComponent, IComponent newComponent) {
         if (_entities.Contains(entity)) {
             OnEntityRemoved?.Invoke(this, entity, index, previousComponent);
             OnEntityAdded?.Invoke(this, entity, index, newComponent);
-            OnEntityUpdated?.Invoke(this, entity, index, previousComponent, newComponent);
         }
     }
 

@@ -1,4 +1,4 @@
-// Replacement for Entitas (matchers): AllOf / AnyOf / NoneOf rules over component indices.
+// Replacement for Entitas (matchers): AllOf / AnyOf rules over component indices.
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -10,25 +10,12 @@ public interface IMatcher<TEntity> where TEntity : class, IEntity {
     bool Matches(TEntity entity);
 }
 
-public interface ICompoundMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity {
-    int[] allOfIndices { get; }
-    int[] anyOfIndices { get; }
-    int[] noneOfIndices { get; }
-}
+public interface IAnyOfMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity { }
 
-public interface INoneOfMatcher<TEntity> : ICompoundMatcher<TEntity> where TEntity : class, IEntity { }
-
-public interface IAnyOfMatcher<TEntity> : INoneOfMatcher<TEntity> where TEntity : class, IEntity {
-    INoneOfMatcher<TEntity> NoneOf(params int[] indices);
-}
-
-public interface IAllOfMatcher<TEntity> : IAnyOfMatcher<TEntity> where TEntity : class, IEntity {
-    IAnyOfMatcher<TEntity> AnyOf(params int[] indices);
-}
+public interface IAllOfMatcher<TEntity> : IAnyOfMatcher<TEntity> where TEntity : class, IEntity { }
 
 /// <summary>
 /// Equal rules (same index sets) are equal matchers, so a context hands out one group per rule.
-/// AnyOf/NoneOf on an instance change that instance.
 /// </summary>
 public class Matcher<TEntity> : IAllOfMatcher<TEntity> where TEntity : class, IEntity {
     static readonly int[] None = new int[0];
@@ -38,12 +25,11 @@ public class Matcher<TEntity> : IAllOfMatcher<TEntity> where TEntity : class, IE
 
     public int[] allOfIndices { get; private set; } = None;
     public int[] anyOfIndices { get; private set; } = None;
-    public int[] noneOfIndices { get; private set; } = None;
 
     /// <summary>Only used to print the matcher.</summary>
     public string[] componentNames { get; set; }
 
-    public int[] indices => _indices ?? (_indices = allOfIndices.Concat(anyOfIndices).Concat(noneOfIndices).Distinct().OrderBy(i => i).ToArray());
+    public int[] indices => _indices ?? (_indices = allOfIndices.Concat(anyOfIndices).Distinct().OrderBy(i => i).ToArray());
 
     Matcher() { }
 
@@ -67,28 +53,9 @@ public class Matcher<TEntity> : IAllOfMatcher<TEntity> where TEntity : class, IE
         return matcher;
     }
 
-    IAnyOfMatcher<TEntity> IAllOfMatcher<TEntity>.AnyOf(params int[] indices) {
-        anyOfIndices = Distinct(indices);
-        _indices = null;
-        _hash = null;
-        return this;
-    }
-
-    public INoneOfMatcher<TEntity> NoneOf(params int[] indices) {
-        noneOfIndices = Distinct(indices);
-        _indices = null;
-        _hash = null;
-        return this;
-    }
-
     public bool Matches(TEntity entity) {
         foreach (var index in allOfIndices) {
             if (!entity.HasComponent(index)) {
-                return false;
-            }
-        }
-        foreach (var index in noneOfIndices) {
-            if (entity.HasComponent(index)) {
                 return false;
             }
         }
@@ -119,17 +86,15 @@ public class Matcher<TEntity> : IAllOfMatcher<TEntity> where TEntity : class, IE
     public override bool Equals(object obj) {
         return obj is Matcher<TEntity> other
             && allOfIndices.SequenceEqual(other.allOfIndices)
-            && anyOfIndices.SequenceEqual(other.anyOfIndices)
-            && noneOfIndices.SequenceEqual(other.noneOfIndices);
+            && anyOfIndices.SequenceEqual(other.anyOfIndices);
     }
 
     public override int GetHashCode() {
-        // Cached (groups are looked up by matcher on every generated accessor); reset when AnyOf/NoneOf change it.
+        // Cached (groups are looked up by matcher on every generated accessor).
         if (_hash == null) {
             var hash = 17;
             foreach (var index in allOfIndices) hash = hash * 31 + index;
             foreach (var index in anyOfIndices) hash = hash * 37 + index;
-            foreach (var index in noneOfIndices) hash = hash * 41 + index;
             _hash = hash;
         }
         return _hash.Value;
@@ -139,7 +104,6 @@ public class Matcher<TEntity> : IAllOfMatcher<TEntity> where TEntity : class, IE
         var sb = new StringBuilder();
         Append(sb, "AllOf", allOfIndices);
         Append(sb, "AnyOf", anyOfIndices);
-        Append(sb, "NoneOf", noneOfIndices);
         return sb.ToString();
     }
 

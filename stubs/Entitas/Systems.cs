@@ -21,18 +21,12 @@ public interface ITearDownSystem : ISystem {
     void TearDown();
 }
 
-public interface IReactiveSystem : IExecuteSystem {
-    void Activate();
-    void Deactivate();
-    void Clear();
-}
-
 /// <summary>
 /// Execute passes the collected entities that pass Filter to Execute(List), then forgets them.
 /// Destroyed entities are passed too (a removed unique flag destroys its entity, and the
 /// Removed events must still be heard); Filter decides.
 /// </summary>
-public abstract class ReactiveSystem<TEntity> : IReactiveSystem where TEntity : class, IEntity {
+public abstract class ReactiveSystem<TEntity> : IExecuteSystem where TEntity : class, IEntity {
     readonly ICollector<TEntity> _collector;
     readonly List<TEntity> _buffer = new List<TEntity>();
 
@@ -43,10 +37,6 @@ public abstract class ReactiveSystem<TEntity> : IReactiveSystem where TEntity : 
     protected abstract ICollector<TEntity> GetTrigger(IContext<TEntity> context);
     protected abstract bool Filter(TEntity entity);
     protected abstract void Execute(List<TEntity> entities);
-
-    public void Activate() => _collector.Activate();
-    public void Deactivate() => _collector.Deactivate();
-    public void Clear() => _collector.ClearCollectedEntities();
 
     public void Execute() {
         if (_collector.count == 0) {
@@ -80,7 +70,7 @@ public abstract class ReactiveSystem<TEntity> : IReactiveSystem where TEntity : 
 }
 
 /// <summary>A reactive system fed by several collectors (of possibly different contexts).</summary>
-public abstract class MultiReactiveSystem<TEntity, TContexts> : IReactiveSystem
+public abstract class MultiReactiveSystem<TEntity, TContexts> : IExecuteSystem
     where TEntity : class, IEntity
     where TContexts : class, IContexts {
     readonly ICollector[] _collectors;
@@ -94,18 +84,6 @@ public abstract class MultiReactiveSystem<TEntity, TContexts> : IReactiveSystem
     protected abstract ICollector[] GetTrigger(TContexts contexts);
     protected abstract bool Filter(TEntity entity);
     protected abstract void Execute(List<TEntity> entities);
-
-    public void Activate() {
-        foreach (var collector in _collectors) collector.Activate();
-    }
-
-    public void Deactivate() {
-        foreach (var collector in _collectors) collector.Deactivate();
-    }
-
-    public void Clear() {
-        foreach (var collector in _collectors) collector.ClearCollectedEntities();
-    }
 
     public void Execute() {
         foreach (var collector in _collectors) {
@@ -159,16 +137,5 @@ public class Systems : IInitializeSystem, IExecuteSystem, ICleanupSystem, ITearD
 
     public virtual void TearDown() {
         for (var i = 0; i < _tearDownSystems.Count; i++) _tearDownSystems[i].TearDown();
-    }
-
-    public void ActivateReactiveSystems() => ForEachReactiveSystem(system => system.Activate());
-    public void DeactivateReactiveSystems() => ForEachReactiveSystem(system => system.Deactivate());
-    public void ClearReactiveSystems() => ForEachReactiveSystem(system => system.Clear());
-
-    void ForEachReactiveSystem(System.Action<IReactiveSystem> action) {
-        foreach (var system in _executeSystems) {
-            if (system is IReactiveSystem reactiveSystem) action(reactiveSystem);
-            if (system is Systems systems) systems.ForEachReactiveSystem(action);
-        }
     }
 }

@@ -5,13 +5,13 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Purchasing
 {
-    public enum ProductType { Consumable, NonConsumable, Subscription }
+    public enum ProductType { NonConsumable }
 
-    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
+    public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable }
 
-    public enum PurchaseFailureReason { PurchasingUnavailable, ExistingPurchasePending, ProductUnavailable, SignatureInvalid, UserCancelled, PaymentDeclined, DuplicateTransaction, Unknown }
+    public enum PurchaseFailureReason { UserCancelled }
 
-    public enum PurchaseProcessingResult { Complete, Pending }
+    public enum PurchaseProcessingResult { Complete }
 
     public interface IPurchasingModule { }
 
@@ -43,10 +43,9 @@ namespace UnityEngine.Purchasing
 
     public class ProductDefinition
     {
-        public ProductDefinition(string id, ProductType type) { this.id = storeSpecificId = id; this.type = type; }
+        public ProductDefinition(string id) { this.id = storeSpecificId = id; }
         public string id { get; }
         public string storeSpecificId { get; }
-        public ProductType type { get; }
     }
 
     public class ProductMetadata
@@ -90,7 +89,7 @@ namespace UnityEngine.Purchasing
 
         public ConfigurationBuilder AddProduct(string id, ProductType type)
         {
-            products.Add(new ProductDefinition(id, type));
+            products.Add(new ProductDefinition(id));
             return this;
         }
     }

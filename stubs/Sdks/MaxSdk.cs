@@ -20,7 +20,6 @@ public class MaxSdkBase
 public class MaxSdkAndroid : MaxSdkBase
 {
     internal static readonly HashSet<string> Ready = new HashSet<string>();
-    internal static readonly Dictionary<string, bool> Banners = new Dictionary<string, bool>(); // ad unit -> shown
 
     public static void SetSdkKey(string sdkKey) { }
     public static void SetIsAgeRestrictedUser(bool isAgeRestrictedUser) { }
@@ -28,11 +27,9 @@ public class MaxSdkAndroid : MaxSdkBase
 
     public static void InitializeSdk() => LaterFrame.Run(() => MaxSdkCallbacks.SdkInitialized?.Invoke(new SdkConfiguration()));
 
-    public static void LoadInterstitial(string adUnitIdentifier) => Load(adUnitIdentifier,
-        id => MaxSdkCallbacks.InterstitialLoaded?.Invoke(id), (id, code) => MaxSdkCallbacks.InterstitialLoadFailed?.Invoke(id, code));
+    public static void LoadInterstitial(string adUnitIdentifier) => Load(adUnitIdentifier, id => MaxSdkCallbacks.InterstitialLoaded?.Invoke(id));
 
-    public static void LoadRewardedAd(string adUnitIdentifier) => Load(adUnitIdentifier,
-        id => MaxSdkCallbacks.RewardedLoaded?.Invoke(id), (id, code) => MaxSdkCallbacks.RewardedLoadFailed?.Invoke(id, code));
+    public static void LoadRewardedAd(string adUnitIdentifier) => Load(adUnitIdentifier, id => MaxSdkCallbacks.RewardedLoaded?.Invoke(id));
 
     public static bool IsInterstitialReady(string adUnitIdentifier) => Ready.Contains(adUnitIdentifier);
     public static bool IsRewardedAdReady(string adUnitIdentifier) => Ready.Contains(adUnitIdentifier);
@@ -63,19 +60,17 @@ public class MaxSdkAndroid : MaxSdkBase
         });
     }
 
-    public static void CreateBanner(string adUnitIdentifier, BannerPosition bannerPosition) => Banners[adUnitIdentifier] = false;
-    public static void ShowBanner(string adUnitIdentifier) => Banners[adUnitIdentifier] = true;
-    public static void HideBanner(string adUnitIdentifier) => Banners[adUnitIdentifier] = false;
-    public static void DestroyBanner(string adUnitIdentifier) => Banners.Remove(adUnitIdentifier);
+    // Banners show nothing here.
+    public static void CreateBanner(string adUnitIdentifier, BannerPosition bannerPosition) { }
+    public static void ShowBanner(string adUnitIdentifier) { }
+    public static void HideBanner(string adUnitIdentifier) { }
+    public static void DestroyBanner(string adUnitIdentifier) { }
 
     // The handlers are read when the answer comes, so ones subscribed in between still hear it.
-    static void Load(string adUnit, Action<string> loaded, Action<string, int> failed)
+    static void Load(string adUnit, Action<string> loaded)
     {
-        var fail = MaxSdkStandIn.FailNextLoad;
-        MaxSdkStandIn.FailNextLoad = false;
         LaterFrame.Run(() =>
         {
-            if (fail) { failed(adUnit, 204); return; } // 204: no fill
             Ready.Add(adUnit);
             loaded(adUnit);
         });
@@ -117,20 +112,16 @@ public static class MaxSdkCallbacks
     public static event Action<string> OnRewardedAdHiddenEvent { add => RewardedHidden += value; remove => RewardedHidden -= value; }
 }
 
-/// <summary>Stand-in only, for tests: make the next ad load or show fail, read banner state, reset everything.</summary>
+/// <summary>Stand-in only, for tests: make the next ad show fail, reset everything.</summary>
 public static class MaxSdkStandIn
 {
-    public static bool FailNextLoad;
     public static bool FailNextShow;
 
-    public static bool IsBannerShown(string adUnitId) => MaxSdkAndroid.Banners.TryGetValue(adUnitId, out var shown) && shown;
-
-    /// <summary>Forgets loaded ads, banners, switches and every callback subscriber.</summary>
+    /// <summary>Forgets loaded ads, the switch and every callback subscriber.</summary>
     public static void Reset()
     {
-        FailNextLoad = FailNextShow = false;
+        FailNextShow = false;
         MaxSdkAndroid.Ready.Clear();
-        MaxSdkAndroid.Banners.Clear();
         MaxSdkCallbacks.SdkInitialized = null;
         MaxSdkCallbacks.InterstitialLoaded = MaxSdkCallbacks.InterstitialDisplayed = MaxSdkCallbacks.InterstitialClicked = MaxSdkCallbacks.InterstitialHidden = null;
         MaxSdkCallbacks.RewardedLoaded = MaxSdkCallbacks.RewardedDisplayed = MaxSdkCallbacks.RewardedClicked = MaxSdkCallbacks.RewardedHidden = null;

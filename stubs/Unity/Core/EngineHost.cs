@@ -15,7 +15,6 @@ namespace UnityEngine
         static readonly List<MonoBehaviour> pending = new List<MonoBehaviour>();
         static readonly List<Object> doomed = new List<Object>();
         static readonly Dictionary<int, Action> scenes = new Dictionary<int, Action>();
-        internal static readonly HashSet<int> loadedScenes = new HashSet<int>();
         static readonly List<AsyncOperation> loads = new List<AsyncOperation>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static int suspended, deferring;
@@ -62,7 +61,7 @@ namespace UnityEngine
         public static void SetScene(int buildIndex, Action build) => scenes[buildIndex] = build;
 
         /// <summary>Destroys every object (OnDisable/OnDestroy run), forgets scenes and loads, resets Time and Input
-        /// and the Resources cache. PlayerPrefs.Folder and Resources.Folder stay as set.</summary>
+        /// and the Resources cache. PlayerPrefs.Folder stays as set.</summary>
         public static void Reset()
         {
             suspended = 0;
@@ -74,7 +73,6 @@ namespace UnityEngine
             objects.Clear();
             behaviours.Clear();
             scenes.Clear();
-            loadedScenes.Clear();
             loads.Clear();
             Time.Reset();
             Input.Reset();
@@ -109,7 +107,6 @@ namespace UnityEngine
             }
             catch (Exception e) { Debug.LogException(e); }
             finally { Resume(); }
-            loadedScenes.Add(load.buildIndex);
             load.progress = 1f;
             load.isDone = true;
         }
@@ -264,7 +261,6 @@ namespace UnityEngine
             _pressed = pressed;
         }
 
-        public static bool GetMouseButton(int button) => button == 0 && _pressed;
         public static bool GetMouseButtonDown(int button) => button == 0 && _down;
         public static bool GetMouseButtonUp(int button) => button == 0 && _up;
 
@@ -293,16 +289,10 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    /// <summary>Both modes add the scene's objects (the game only loads additively).</summary>
-    public enum LoadSceneMode { Single, Additive }
+    /// <summary>The game only loads additively.</summary>
+    public enum LoadSceneMode { Additive }
 
-    public struct Scene
-    {
-        internal Scene(int buildIndex) { this.buildIndex = buildIndex; }
-
-        public int buildIndex { get; }
-        public bool isLoaded => EngineHost.loadedScenes.Contains(buildIndex);
-    }
+    public struct Scene { }
 
     public static class SceneManager
     {
@@ -310,6 +300,6 @@ namespace UnityEngine.SceneManagement
         /// RunFrame after the call (progress 0.9 in the first), then isDone is true.</summary>
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex, LoadSceneMode mode) => EngineHost.Load(sceneBuildIndex);
 
-        public static Scene GetSceneByBuildIndex(int buildIndex) => new Scene(buildIndex);
+        public static Scene GetSceneByBuildIndex(int buildIndex) => new Scene();
     }
 }

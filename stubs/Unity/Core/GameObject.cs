@@ -11,7 +11,6 @@ namespace UnityEngine
         internal readonly bool asset;
         internal bool activeField = true;
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, false) { }
 
         public GameObject(string name, params Type[] components) : this(name, false)
@@ -30,7 +29,6 @@ namespace UnityEngine
         }
 
         public Transform transform { get; }
-        public bool activeSelf => activeField;
 
         public bool activeInHierarchy =>
             !asset && !destroyed && activeField && (transform.parent is null || transform.parent.gameObject.activeInHierarchy);
@@ -94,8 +92,6 @@ namespace UnityEngine
         public Transform transform => gameObject.transform;
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-        public Component GetComponent(Type type) => gameObject.GetComponent(type);
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) => gameObject.GetComponentsInChildren<T>(includeInactive);
     }
 
     public class Behaviour : Component
@@ -134,11 +130,7 @@ namespace UnityEngine
         public Quaternion localRotation { get; set; } = Quaternion.identity;
         public Vector3 localScale { get; set; } = Vector3.one;
 
-        public Transform parent
-        {
-            get => _parent;
-            set => SetParent(value);
-        }
+        public Transform parent => _parent;
 
         public int childCount => children.Count;
         public Transform GetChild(int index) => children[index];
@@ -155,12 +147,6 @@ namespace UnityEngine
         {
             get => _parent is null ? localRotation : _parent.rotation * localRotation;
             set => localRotation = _parent is null ? value : Quaternion.Inverse(_parent.rotation) * value;
-        }
-
-        public Vector3 eulerAngles
-        {
-            get => rotation.eulerAngles;
-            set => rotation = Quaternion.Euler(value);
         }
 
         static Vector3 Divide(Vector3 v, Vector3 s) =>
@@ -228,7 +214,6 @@ namespace UnityEngine
 
     public class TextAsset : Object
     {
-        public TextAsset() : this("") { }
         public TextAsset(string text) { this.text = text; }
 
         public string text { get; }

@@ -34,14 +34,6 @@ namespace UnityEngine
         public static void SetInt(string key, int value) => Set(key, "int", value.ToString(CultureInfo.InvariantCulture));
         public static void SetString(string key, string value) => Set(key, "string", value ?? "");
 
-        public static bool HasKey(string key) => Values.ContainsKey(key);
-
-        public static void DeleteAll()
-        {
-            Values.Clear();
-            Save();
-        }
-
         public static void Save()
         {
             Directory.CreateDirectory(_folder);

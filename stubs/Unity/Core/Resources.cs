@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's Resources: Load<T>(name) reads Resources.Folder (default: Resources/ beside
+// Stand-in for the Unity engine's Resources: Load<T>(name) reads Resources.Folder (Resources/ beside
 // the game's assembly) and caches what it loaded by name and type; a missing file gives null.
 //   NAME.txt    -> TextAsset (its text)
 //   NAME.json   -> a ScriptableObject subtype T: CreateInstance, then JsonUtility.FromJsonOverwrite
@@ -31,15 +31,10 @@ namespace UnityEngine
 {
     public static class Resources
     {
-        static string _folder = Path.Combine(AppContext.BaseDirectory, "Resources");
         static readonly Dictionary<(string, Type), Object> Cache = new Dictionary<(string, Type), Object>();
 
         /// <summary>Stand-in only: where the assets are read from.</summary>
-        public static string Folder
-        {
-            get => _folder;
-            set { _folder = value; Cache.Clear(); }
-        }
+        public static string Folder { get; } = Path.Combine(AppContext.BaseDirectory, "Resources");
 
         internal static void ClearCache() => Cache.Clear();
 

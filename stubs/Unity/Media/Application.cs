@@ -58,12 +58,10 @@ namespace UnityEngine
 
     public static class Debug
     {
-        /// <summary>Stand-in only: logged lines, "Warning: "/"Error: " prefixed; the host prints and drains them (lock it).</summary>
+        /// <summary>Stand-in only: logged lines, exceptions "Error: " prefixed; the host prints and drains them (lock it).</summary>
         public static readonly List<string> lines = new List<string>();
 
         public static void Log(object message) => Add("", message);
-        public static void LogWarning(object message) => Add("Warning: ", message);
-        public static void LogError(object message) => Add("Error: ", message);
         public static void LogException(Exception exception) => Add("Error: ", exception);
 
         static void Add(string prefix, object message)

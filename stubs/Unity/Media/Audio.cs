@@ -12,13 +12,10 @@ namespace UnityEngine
 
         public AudioClip clip { get; set; }
         public bool mute { get; set; }
-        public bool isPlaying { get; private set; }
 
         public void Play()
         {
-            if (clip == null) return;
-            isPlaying = true;
-            if (!mute) played.Add("play " + clip.name);
+            if (clip != null && !mute) played.Add("play " + clip.name);
         }
 
         public void PlayOneShot(AudioClip clip, float volumeScale)
@@ -28,7 +25,6 @@ namespace UnityEngine
 
         public void Stop()
         {
-            isPlaying = false;
             played.Add("stop");
         }
     }

@@ -4,9 +4,6 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; }
-        public float fieldOfView { get; set; } = 60f;
-        public Color backgroundColor { get; set; }
     }
 
     public class Sprite : Object { }
@@ -15,13 +12,13 @@ namespace UnityEngine
 
     public class MaterialPropertyBlock { }
 
-    /// <summary>The size and safe area are settable by the host (stand-in only); the safe area defaults to the full screen.</summary>
+    /// <summary>The safe area is settable (stand-in only); it defaults to the full screen.</summary>
     public static class Screen
     {
         static Rect? _safeArea;
 
-        public static int width { get; set; } = 1080;
-        public static int height { get; set; } = 1920;
+        public static int width { get; } = 1080;
+        public static int height { get; } = 1920;
         public static Rect safeArea { get => _safeArea ?? new Rect(0, 0, width, height); set => _safeArea = value; }
     }
 }

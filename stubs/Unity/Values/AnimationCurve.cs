@@ -8,17 +8,12 @@ namespace UnityEngine
     public struct Keyframe
     {
         public float time, value;
-
-        public Keyframe(float time, float value) { this.time = time; this.value = value; }
     }
 
     [Serializable]
     public class AnimationCurve
     {
         [SerializeField] Keyframe[] keys = new Keyframe[0];
-
-        public AnimationCurve() { }
-        public AnimationCurve(params Keyframe[] keys) { this.keys = keys ?? new Keyframe[0]; }
 
         public float Evaluate(float time)
         {

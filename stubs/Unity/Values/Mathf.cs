@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine: Mathf and Random with Unity's meaning
-// (Sign(0) is 1, RoundToInt rounds half to even, Random is seeded by InitState).
+// (Sign(0) is 1, RoundToInt rounds half to even; Random only takes a seed, the game draws nothing from it).
 using System;
 
 namespace UnityEngine
@@ -8,7 +8,6 @@ namespace UnityEngine
     {
         public const float PI = (float)Math.PI;
         public const float Deg2Rad = PI / 180f;
-        public const float Rad2Deg = 180f / PI;
 
         public static float Abs(float f) => Math.Abs(f);
         public static float Sign(float f) => f >= 0f ? 1f : -1f;
@@ -24,12 +23,6 @@ namespace UnityEngine
 
     public static class Random
     {
-        static System.Random _random = new System.Random();
-
-        public static void InitState(int seed) => _random = new System.Random(seed);
-        public static float value => (float)_random.NextDouble();
-        /// <summary>Max is exclusive; returns min when max &lt;= min.</summary>
-        public static int Range(int min, int max) => max > min ? _random.Next(min, max) : min;
-        public static float Range(float min, float max) => min + (max - min) * value;
+        public static void InitState(int seed) { }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: Quaternion with Unity's meaning (degrees, Euler order Z, X, Y).
+// Stand-in for the Unity engine: Quaternion with Unity's meaning (angles in degrees).
 using System;
 using System.Globalization;
 
@@ -21,44 +21,7 @@ namespace UnityEngine
             return new Quaternion(n.x * s, n.y * s, n.z * s, (float)Math.Cos(half));
         }
 
-        /// <summary>Rotates z degrees around z, then x around x, then y around y, as Unity does.</summary>
-        public static Quaternion Euler(float x, float y, float z) =>
-            AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
-
-        public static Quaternion Euler(Vector3 euler) => Euler(euler.x, euler.y, euler.z);
-
         public static Quaternion Inverse(Quaternion q) => new Quaternion(-q.x, -q.y, -q.z, q.w);
-
-        /// <summary>Angles in [0, 360) such that Euler(eulerAngles) gives this rotation back.</summary>
-        public Vector3 eulerAngles
-        {
-            get
-            {
-                float m00 = 1 - 2 * (y * y + z * z), m02 = 2 * (x * z + w * y), m10 = 2 * (x * y + w * z);
-                float m11 = 1 - 2 * (x * x + z * z), m12 = 2 * (y * z - w * x), m20 = 2 * (x * z - w * y);
-                float m22 = 1 - 2 * (x * x + y * y);
-                float ex, ey, ez;
-                if (Math.Abs(m12) < 0.99999f)
-                {
-                    ex = (float)Math.Asin(-m12);
-                    ey = (float)Math.Atan2(m02, m22);
-                    ez = (float)Math.Atan2(m10, m11);
-                }
-                else
-                {
-                    ex = m12 < 0 ? Mathf.PI / 2 : -Mathf.PI / 2;
-                    ey = (float)Math.Atan2(-m20, m00);
-                    ez = 0;
-                }
-                return new Vector3(Wrap(ex * Mathf.Rad2Deg), Wrap(ey * Mathf.Rad2Deg), Wrap(ez * Mathf.Rad2Deg));
-            }
-        }
-
-        static float Wrap(float degrees)
-        {
-            degrees %= 360f;
-            return degrees < 0 ? degrees + 360f : degrees;
-        }
 
         public static Quaternion operator *(Quaternion a, Quaternion b) => new Quaternion(
             a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
