@@ -7,15 +7,22 @@ using UnityEngine;
 public abstract class AbstractSafeArea : MonoBehaviour, IAnySafeAreaListener
 {
     protected Contexts _contexts;
+    private AppEntity _listener;
 
     protected virtual void Start()
     {
         _contexts = Contexts.sharedInstance;
-        _contexts.app.CreateEntity().AddAnySafeAreaListener(this);
+        _listener = _contexts.app.CreateEntity();
+        _listener.AddAnySafeAreaListener(this);
 
         var safeArea = _contexts.app.safeArea;
         // Applies the current value at once, since the listener only fires on later changes.
         OnAnySafeArea(_contexts.app.safeAreaEntity, safeArea.Top, safeArea.Bottom, safeArea.Left, safeArea.Right);
+    }
+
+    private void OnDestroy()
+    {
+        _listener?.Destroy();
     }
 
     public void OnAnySafeArea(AppEntity entity, int top, int bottom, int left, int right)

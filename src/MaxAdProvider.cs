@@ -310,8 +310,8 @@ public class MaxAdProvider : IAdProvider, IAnyAppInitializedListener
     {
         _logger.Debug("OnRewardedAdLoadFailedEvent " + errorCode);
         TrackingService.TrackRewardedVideoFail(_trigger);
-        // A load failure also fires a pending failure callback from an earlier show, then clears
-        // it.
+        // A load failure also fires a failure callback still pending from a show, then clears it;
+        // a show that completed leaves none.
         NotifyRewardedVideoFail();
         DOVirtual.DelayedCall(GetAndIncreaseRewardedVideoFailRetryInterval(), LoadRewardedAd).Play();
     }
@@ -333,6 +333,7 @@ public class MaxAdProvider : IAdProvider, IAnyAppInitializedListener
         TrackingService.TrackRewardedVideoComplete(_trigger);
         _onRewardedVideo?.Invoke(true);
         _onRewardedVideo = null;
+        _onRewardedVideoFailed = null;
     }
 
     private void NotifyRewardedVideoFail()

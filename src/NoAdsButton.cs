@@ -34,6 +34,11 @@ public class NoAdsButton : MonoBehaviour, IAnyAdsDisabledListener, IAnyAdsDisabl
             OnAnyIapShopInitializedRemoved(null);
     }
 
+    private void OnDestroy()
+    {
+        _appListener.Destroy();
+    }
+
     private void PurchaseNoAds()
     {
         // Buys by product id; the button is enabled only after the store is set up.

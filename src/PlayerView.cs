@@ -13,6 +13,7 @@ public class PlayerView : UnityView, IViewPositionListener, IProcessMoveListener
     private Transform _visuals;
 
     private Tweener _tween;
+    private Tweener _dropTween;
     private MaterialPropertyBlock _spawnMpb;
     private MaterialPropertyBlock _mpb;
     private Sequence _spawnSequence;
@@ -94,12 +95,14 @@ public class PlayerView : UnityView, IViewPositionListener, IProcessMoveListener
     {
         _contexts.audio.CreateEntity().AddAudio(_contexts.config.audio.Fail);
         // Drops the cube out of view on a loss.
-        _visuals.DOLocalMoveY(-12, .5f)
+        _dropTween = _visuals.DOLocalMoveY(-12, .5f)
             .SetEase(Ease.InBack)
             .Play();
     }
 
     public void OnAnyCurrentLevel(GameEntity entity, int index, Vector2 viewOffset, Level level, bool flippedX, bool flippedY)
     {
+        // A level that starts again stops the drop, which the new start position then replaces.
+        _dropTween?.Kill();
     }
 }

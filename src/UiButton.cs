@@ -129,8 +129,7 @@ public class UiButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
     public bool IsThemeable { get => _isThemeable; set => _isThemeable = value; }
     private IThemeConfig Theme => _themeConfig ?? (_themeConfig = Contexts.sharedInstance.config.theme);
     /// <summary>
-    /// Built once from the theme at first use; a later theme change replaces _themeConfig but
-    /// leaves this cached map pointing at the old theme's entries.
+    /// Built from the theme at first use, and again after a theme change or a disable.
     /// </summary>
     private Dictionary<UiButtonStyle, UiButtonStyleContent> StyleContents => _styleContents ?? (_styleContents = MapStyles());
 
@@ -153,6 +152,7 @@ public class UiButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
 
         // Dropped so the theme is read again from config after re-enabling.
         _themeConfig = null;
+        _styleContents = null;
     }
 
     public void AddEnableEventListeners()
@@ -190,6 +190,7 @@ public class UiButton : MonoBehaviour, IPointerDownHandler, IPointerUpHandler, I
     public void OnThemeChanged(IThemeConfig themeConfig)
     {
         _themeConfig = themeConfig;
+        _styleContents = null;
         UpdateState();
     }
 }

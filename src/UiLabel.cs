@@ -86,6 +86,7 @@ public class UiLabel : MonoBehaviour, IThemeable, IAnyLocalizationListener
         _listener.Destroy();
 
         _themeConfig = null;
+        _styleContents = null;
     }
 
     public void AddThemeEventListeners()
@@ -101,6 +102,7 @@ public class UiLabel : MonoBehaviour, IThemeable, IAnyLocalizationListener
     public void OnThemeChanged(IThemeConfig themeConfig)
     {
         _themeConfig = themeConfig;
+        _styleContents = null;
         UpdateState();
     }
 

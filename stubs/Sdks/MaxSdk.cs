@@ -27,9 +27,11 @@ public class MaxSdkAndroid : MaxSdkBase
 
     public static void InitializeSdk() => LaterFrame.Run(() => MaxSdkCallbacks.SdkInitialized?.Invoke(new SdkConfiguration()));
 
-    public static void LoadInterstitial(string adUnitIdentifier) => Load(adUnitIdentifier, id => MaxSdkCallbacks.InterstitialLoaded?.Invoke(id));
+    public static void LoadInterstitial(string adUnitIdentifier) =>
+        Load(adUnitIdentifier, id => MaxSdkCallbacks.InterstitialLoaded?.Invoke(id), (id, code) => MaxSdkCallbacks.InterstitialLoadFailed?.Invoke(id, code));
 
-    public static void LoadRewardedAd(string adUnitIdentifier) => Load(adUnitIdentifier, id => MaxSdkCallbacks.RewardedLoaded?.Invoke(id));
+    public static void LoadRewardedAd(string adUnitIdentifier) =>
+        Load(adUnitIdentifier, id => MaxSdkCallbacks.RewardedLoaded?.Invoke(id), (id, code) => MaxSdkCallbacks.RewardedLoadFailed?.Invoke(id, code));
 
     public static bool IsInterstitialReady(string adUnitIdentifier) => Ready.Contains(adUnitIdentifier);
     public static bool IsRewardedAdReady(string adUnitIdentifier) => Ready.Contains(adUnitIdentifier);
@@ -67,10 +69,17 @@ public class MaxSdkAndroid : MaxSdkBase
     public static void DestroyBanner(string adUnitIdentifier) { }
 
     // The handlers are read when the answer comes, so ones subscribed in between still hear it.
-    static void Load(string adUnit, Action<string> loaded)
+    static void Load(string adUnit, Action<string> loaded, Action<string, int> failed)
     {
+        var fail = MaxSdkStandIn.FailNextLoad;
+        MaxSdkStandIn.FailNextLoad = false;
         LaterFrame.Run(() =>
         {
+            if (fail)
+            {
+                failed(adUnit, -1);
+                return;
+            }
             Ready.Add(adUnit);
             loaded(adUnit);
         });
@@ -112,15 +121,15 @@ public static class MaxSdkCallbacks
     public static event Action<string> OnRewardedAdHiddenEvent { add => RewardedHidden += value; remove => RewardedHidden -= value; }
 }
 
-/// <summary>Stand-in only, for tests: make the next ad show fail, reset everything.</summary>
+/// <summary>Stand-in only, for tests: make the next ad load or show fail, reset everything.</summary>
 public static class MaxSdkStandIn
 {
-    public static bool FailNextShow;
+    public static bool FailNextShow, FailNextLoad;
 
     /// <summary>Forgets loaded ads, the switch and every callback subscriber.</summary>
     public static void Reset()
     {
-        FailNextShow = false;
+        FailNextShow = FailNextLoad = false;
         MaxSdkAndroid.Ready.Clear();
         MaxSdkCallbacks.SdkInitialized = null;
         MaxSdkCallbacks.InterstitialLoaded = MaxSdkCallbacks.InterstitialDisplayed = MaxSdkCallbacks.InterstitialClicked = MaxSdkCallbacks.InterstitialHidden = null;

@@ -41,7 +41,12 @@ public class AppServiceTests : GameTest
         var dark = ScriptableObject.CreateInstance<ScriptableThemeConfig>();
         JsonUtility.FromJsonOverwrite(File.ReadAllText(Path.Combine(UnityEngine.Resources.Folder, "Configs/ThemeDefault.json")), dark);
         JsonUtility.FromJsonOverwrite("{\"_id\": \"Dark\", \"_levelColors\": [{}, {}, {}]}", dark);
+        var red = new Color(1, 0, 0, 1);
+        dark.Button.UpColor = dark.ButtonText.Color = red;
         Contexts.config.ReplaceThemeConfig(dark);
+        Run("wait 0");
+        var button = At<UiButton>("MainMenu/NoAdsButton/_button");
+        Assert.Equal((red, red), (button.Image.Color, button.Label.Color));
         Assert.DoesNotContain("Error", Run("tap MainMenu/_playButton"));
         Assert.Equal("Dark", PlayerPrefs.GetString("GameKit.Theme.Id"));
         Assert.Same(dark.LevelColors[0], Contexts.game.levelColor.Value);
@@ -176,6 +181,11 @@ public class AppServiceTests : GameTest
             Assert.Equal(65.625f, canvas.Bottom.preferredHeight, 3);
             Assert.Equal(5 * 1920 / 1740f, camera.GetComponent<Camera>().orthographicSize, 3);
             Assert.Equal(10 + 60 * 5 / 1740f, camera.transform.position.y, 3);
+
+            UnityEngine.Object.Destroy(canvas.gameObject);
+            UnityEngine.Object.Destroy(camera.gameObject);
+            Run("wait 0");
+            Assert.Equal(0, Contexts.app.GetGroup(AppMatcher.AnySafeAreaListener).count);
         }
         finally
         {

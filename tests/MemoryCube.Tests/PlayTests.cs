@@ -106,7 +106,11 @@ public class PlayTests : PlayTest
         var level = Game.currentLevel;
         Run(WrongStep(), "wait .6");
 
-        var continued = Run("tap GameOver/_continueButton");
+        // The ad that follows fails to load: the continue stands.
+        MaxSdkStandIn.FailNextLoad = true;
+        var continued = Run("tap GameOver/_continueButton", "wait .2");
+        Assert.Contains("MaxAdProvider: OnRewardedAdLoadFailedEvent", continued);
+        Assert.DoesNotContain("GameCanvas: MainMenu", continued);
         Assert.Contains("TrackingService: RewardedVideoComplete ContinueButton", continued);
         Assert.DoesNotContain("GameCanvas: GameOver", continued);
         Assert.Contains($"GameCanvas: GameMenu \"Score: {before}\"", continued);

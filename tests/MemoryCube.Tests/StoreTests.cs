@@ -22,6 +22,11 @@ public class StoreTests : GameTest
         Assert.Contains("OnPurchaseFailed: Product: 'no_ads', Reason: UserCancelled", unpaid);
         Assert.Contains("\"Remove ads\"", unpaid);
         Assert.False(Contexts.app.isPurchasing || Contexts.app.isAsyncLoading || Contexts.app.areAdsDisabled);
+
+        // The button listens while its scene lives, and no longer.
+        var app = Contexts.app;
+        Assert.DoesNotContain("Error", Run("quit", "start"));
+        Assert.Empty(app.GetGroup(AppMatcher.AnyAdsDisabledListener).GetEntities());
     }
 
     [Fact]
