@@ -40,7 +40,7 @@ using Entitas;
             {
                 // Whole seconds, truncated: a pause 95.8 s after the start reports 95.
                 var sessionLength = (int) (TimeService.UtcNow - _contexts.app.sessionStart.Value).TotalSeconds;
-                TrackingService.TracKSessionEnd(sessionLength);
+                TrackingService.TrackSessionEnd(sessionLength);
             }
             else
             {

@@ -19,10 +19,7 @@ public class TrackingService
 
     public void TrackSessionStart() => Track("SessionStart");
 
-    /// <summary>
-    /// Name spelt with a capital K, as AppFeature calls it.
-    /// </summary>
-    public void TracKSessionEnd(int sessionLengthSeconds) => Track("SessionEnd", sessionLengthSeconds);
+    public void TrackSessionEnd(int sessionLengthSeconds) => Track("SessionEnd", sessionLengthSeconds);
 
     public void TrackInterstitialShow(string trigger) => Track("InterstitialShow", trigger);
     public void TrackInterstitialClick(string trigger) => Track("InterstitialClick", trigger);
