@@ -355,7 +355,7 @@ public sealed class GameContext : Entitas.Context<GameEntity> {
 
     public GameContext()
         : base(
-            68,
+            GameComponentsLookup.TotalComponents,
             0,
             new Entitas.ContextInfo(
                 "Game",
