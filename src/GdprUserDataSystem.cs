@@ -23,7 +23,7 @@ public sealed class ContinueWithGdprConsentSystem : ReactiveSystem<AppEntity>
 	protected override bool Filter(AppEntity entity)
 	{
 		// Fires only once, because a consent value already set blocks later changes.
-		return entity.hasGdpr && !_contexts.app.hasContinueWithGdprConsent && (GdprConsent) entity.gdpr.Value != GdprConsent.RequiresUserInput;
+		return entity.hasGdpr && !_contexts.app.hasContinueWithGdprConsent && entity.gdpr.Value != GdprConsent.RequiresUserInput;
 	}
 
 	protected override void Execute(List<AppEntity> entities)
@@ -57,7 +57,7 @@ public sealed class GdprUserDataSystem : ReactiveSystem<AppEntity>, IInitializeS
 	public void Initialize()
 	{
 		// Unaffected users default to OptIn; affected users must choose first.
-		var defaultValue = (GdprConsent)(_contexts.app.isUserAffectedByGdpr ? GdprConsent.RequiresUserInput : GdprConsent.OptIn);
+		var defaultValue = _contexts.app.isUserAffectedByGdpr ? GdprConsent.RequiresUserInput : GdprConsent.OptIn;
 		var value = PlayerPrefs.GetInt(Key, (int)defaultValue);
 
 		_contexts.app.SetGdpr((GdprConsent)value);

@@ -46,8 +46,8 @@ public class PlayerView : UnityView, IViewPositionListener, IProcessMoveListener
         // Horizontal moves rotate around the z axis and vertical moves around the x axis; the sign
         // gives the roll direction.
         Vector3 rotationAxis = Math.Abs(delta.x) > Math.Abs(delta.y) ?
-            Vector3.back * (int) Math.Sign(delta.x) :
-            Vector3.right * (int) Math.Sign(delta.y);
+            Vector3.back * Math.Sign(delta.x) :
+            Vector3.right * Math.Sign(delta.y);
         var midPoint = viewFrom3 + (viewTo3 - viewFrom3) * .5f + Vector3.down * .5f;
         _tween?.Kill();
         // Each frame the cube is reset and then re-rotated from its start, so rounding errors
