@@ -14,8 +14,7 @@ public class AppSceneRoot : SceneRootBehaviour, IAnyAppInitializedListener
     {
         base.Awake();
 
-        var contexts = Contexts.sharedInstance;
-        _contexts = contexts;
+        _contexts = Contexts.sharedInstance;
 
         _contexts.app.CreateEntity().AddAnyAppInitializedListener(this);
     }

@@ -27,8 +27,7 @@ public class UiScreen : MonoBehaviour, IEnableable, IThemeable
     private void OnBackButtonClicked(UiImageButton button)
     {
         // Requires an Entitas entity link on this GameObject and that it is a GameEntity.
-        var linkedEntity = gameObject.GetEntityLink().entity;
-        var entity = (GameEntity)linkedEntity;
+        var entity = (GameEntity)gameObject.GetEntityLink().entity;
         entity.isDestroyed = true;
     }
 
