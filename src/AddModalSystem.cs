@@ -40,8 +40,8 @@ public sealed class AddModalSystem : ReactiveSystem<GameEntity>, IInitializeSyst
         }
 
         // Modals added in the same frame stack in creation order, so the last created ends on top.
-        var newTopModal = entities.OrderBy(e => e.creationIndex).ToArray();
-        modalStack.AddRange(newTopModal);
-        newTopModal[newTopModal.Length - 1].isTopModal = true;
+        var newModals = entities.OrderBy(e => e.creationIndex).ToArray();
+        modalStack.AddRange(newModals);
+        newModals[newModals.Length - 1].isTopModal = true;
     }
 }

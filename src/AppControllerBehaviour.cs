@@ -31,9 +31,9 @@ public class AppControllerBehaviour : MonoBehaviour
 
         // Seeded from the current millisecond (0 to 999), so at most 1000 distinct start sequences
         // exist.
-        var seed = new System.Random(DateTime.UtcNow.Millisecond);
+        var random = new System.Random(DateTime.UtcNow.Millisecond);
 
-        UnityEngine.Random.InitState(seed.Next());
+        UnityEngine.Random.InitState(random.Next());
 
         // The two extra seed values come from the same generator, so they differ from the Unity
         // random seed.
@@ -49,8 +49,8 @@ public class AppControllerBehaviour : MonoBehaviour
             AppCanvas.GetComponent<IView>(),
             AudioSource,
             Thread.CurrentThread,
-            seed.Next(),
-            seed.Next(),
+            random.Next(),
+            random.Next(),
             new UnityTimeProvider()
         );
     }

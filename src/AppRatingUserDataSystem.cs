@@ -28,8 +28,8 @@ public sealed class AppRatingUserDataSystem : ReactiveSystem<AppEntity>, IInitia
     public void Initialize()
     {
         // A missing key reads as 0, so a fresh install counts as not rated.
-        var enabled = PlayerPrefs.GetInt(Key, 0) == 1;
-        _contexts.app.isAppRated = enabled;
+        var rated = PlayerPrefs.GetInt(Key, 0) == 1;
+        _contexts.app.isAppRated = rated;
     }
 
     protected override void Execute(List<AppEntity> entities)

@@ -29,8 +29,8 @@ public sealed class ContinueWithGdprConsentSystem : ReactiveSystem<AppEntity>
 	protected override void Execute(List<AppEntity> entities)
 	{
 		// Every value other than OptOut, including OptIn, counts as consent.
-		var value = _contexts.app.gdpr.Value == GdprConsent.OptOut;
-		_contexts.app.SetContinueWithGdprConsent(value == false);
+		var optedOut = _contexts.app.gdpr.Value == GdprConsent.OptOut;
+		_contexts.app.SetContinueWithGdprConsent(optedOut == false);
 	}
 }
 

@@ -29,9 +29,9 @@ public class SplashScreenView
     public void OnAnyProgress(AppEntity entity, float value)
     {
         var progress = 0f;
-        foreach (var _entity in _progress)
+        foreach (var progressEntity in _progress)
         {
-            progress += _entity.progress.Value;
+            progress += progressEntity.progress.Value;
         }
         // With an empty group this divides by zero and yields NaN; with two entities at 0.5 and 1
         // it yields 0.75.

@@ -78,8 +78,8 @@ public sealed class StartLevelSystem : ReactiveSystem<InputEntity>
             var offset = Vector2.zero;
             if (_contexts.game.hasCurrentLevel)
             {
-                var (key, value) = _levelService.GetStartPosition(_viewConfig, level, Vector2.zero);
-                offset = _levelService.GetCurrentFinishPosition(_contexts.game).Item1 - key;
+                var (view, game) = _levelService.GetStartPosition(_viewConfig, level, Vector2.zero);
+                offset = _levelService.GetCurrentFinishPosition(_contexts.game).view - view;
                 
                 // Must come after the finish position has been read, because that position depends
                 // on the current level.

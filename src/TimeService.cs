@@ -30,9 +30,9 @@
         /// Shows the two largest units: 1 day 3 hours 20 minutes becomes "1d 3h", and 90 seconds
         /// becomes "1m 30s".
         /// </summary>
-        public string GetReadableTimeSpan(System.DateTime starDate, System.DateTime endDate)
+        public string GetReadableTimeSpan(System.DateTime startDate, System.DateTime endDate)
         {
-            var span = endDate - starDate;
+            var span = endDate - startDate;
 
             if (span.TotalDays >= 1)
             {

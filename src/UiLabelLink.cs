@@ -18,13 +18,13 @@ public class UiLabelLink : MonoBehaviour
     public void OnLinkClick()
     {
         // The null camera suits a screen-space overlay canvas; -1 means no link was hit.
-        var link = TMP_TextUtilities.FindIntersectingLink(UiLabel.Label, Input.mousePosition, null);
-        if (link != -1)
+        var linkIndex = TMP_TextUtilities.FindIntersectingLink(UiLabel.Label, Input.mousePosition, null);
+        if (linkIndex != -1)
         {
-            var meshedLinkInfo = UiLabel.Label.textInfo.linkInfo[link];
+            var linkInfo = UiLabel.Label.textInfo.linkInfo[linkIndex];
 
             // Either the visible link text or the link tag's ID is used as the URL.
-            var url = UseTextAsLink ? meshedLinkInfo.GetLinkText() : meshedLinkInfo.GetLinkID();
+            var url = UseTextAsLink ? linkInfo.GetLinkText() : linkInfo.GetLinkID();
             Application.OpenURL(url);
         }
     }
